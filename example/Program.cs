@@ -3,6 +3,7 @@
 using System;
 using System.Globalization;
 using System.Linq;
+using MIVEFEN.ExtendedInput.Navigation;
 using TMPro;
 using UnityEngine;
 
@@ -43,6 +44,7 @@ public static class Program
 		foreach (GameObject obj in Host.Objects.Where(o => o.GetComponent<TextMeshPro>()))
 			Console.WriteLine("text " + obj.name + ": " + obj.GetComponent<TextMeshPro>().text.Replace("\n", " / "));
 		if (GUI.labels.Count > 0) Console.WriteLine("gui: " + string.Join(" | ", GUI.labels));
+		if (NavigationManager.Selected != null) Console.WriteLine("selected: " + ((Component)NavigationManager.Selected).name);
 		foreach (string entry in Host.Log) Console.WriteLine("log " + entry);
 		Host.Log.Clear();
 	}

@@ -1,0 +1,10 @@
+public enum UpgradeType
+{
+	Propeller,
+	Body,
+	Clutch,
+	Filter,
+	Engine,
+	Nitrous,
+	Gearbox
+}
