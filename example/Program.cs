@@ -14,7 +14,8 @@ public static class Program
 		CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
 		PlayerPrefs.UseFile("playerprefs.txt");
 		Scenes.Register();
-		Application.LoadLevel("GameSceneExample");
+		Application.LoadLevel("MenuSceneExample");
+		Host.Frame();
 		Host.Frame();
 		Print("start");
 		string line;
@@ -43,8 +44,11 @@ public static class Program
 		foreach (string status in Scenes.Status()) Console.WriteLine(status);
 		foreach (GameObject obj in Host.Objects.Where(o => o.GetComponent<TextMeshPro>()))
 			Console.WriteLine("text " + obj.name + ": " + obj.GetComponent<TextMeshPro>().text.Replace("\n", " / "));
+		foreach (GameObject obj in Host.Objects.Where(o => o.GetComponent<SpriteRenderer>()))
+			Console.WriteLine(string.Format("sprite {0}: alpha {1:F1}", obj.name, obj.GetComponent<SpriteRenderer>().color.a));
 		if (GUI.labels.Count > 0) Console.WriteLine("gui: " + string.Join(" | ", GUI.labels));
-		if (NavigationManager.Selected != null) Console.WriteLine("selected: " + ((Component)NavigationManager.Selected).name);
+		var selected = NavigationManager.Selected as Component;
+		if (selected) Console.WriteLine("selected: " + (selected.transform.parent ? selected.transform.parent.name + "/" : "") + selected.name);
 		foreach (string entry in Host.Log) Console.WriteLine("log " + entry);
 		Host.Log.Clear();
 	}

@@ -63,6 +63,14 @@ public class OptionsPane : Pane
 			soundLabel.RefreshWithId("options_sound_off");
 		}
 
+		if (Options.NotificationsEnabled) {
+			notificationIcon.SetSpriteAlpha(1f);
+			notificationLabel.RefreshWithId("options_notifications_on");
+		} else {
+			notificationIcon.SetSpriteAlpha(0.4f);
+			notificationLabel.RefreshWithId("options_notifications_off");
+		}
+
 		// The button reference is optional. Once fuel is unlimited, the offer is hidden.
 		if (freeFuelButton) {
 			freeFuelButton.SetActive(!PlayerData.UnlimitedFuel);

@@ -107,8 +107,8 @@ namespace UnityEngine
 
 	/// <summary>
 	/// Loads from the Resources folder beside the program: NAME.txt as a TextAsset, NAME.prefab as a
-	/// prefab (first line: the root's component types; then "child: Type field=value ..." a line), any
-	/// other file as a placeholder texture.
+	/// prefab (first line: the root's component types, each maybe followed by field=value words; then
+	/// "child: Type field=value ..." a line), any other file as a placeholder texture.
 	/// </summary>
 	public static class Resources
 	{
@@ -134,21 +134,29 @@ namespace UnityEngine
 			string[] lines = prefab.Split('\n').Select(l => l.Trim()).Where(l => l.Length > 0).ToArray();
 			var obj = new GameObject(name);
 			obj.SetActive(false);
-			foreach (string type in lines[0].Split(' ', StringSplitOptions.RemoveEmptyEntries)) obj.AddComponent(FindType(type));
+			// Words with "=" set a field of the component named before them; a GameObject field is set to the root.
+			Component component = null;
+			Action<string> word = w =>
+			{
+				if (!w.Contains('='))
+				{
+					component = component.gameObject.AddComponent(FindType(w));
+					return;
+				}
+				FieldInfo field = component.GetType().GetField(w.Substring(0, w.IndexOf('=')));
+				string value = w.Substring(w.IndexOf('=') + 1);
+				field.SetValue(component, field.FieldType == typeof(GameObject) ? obj : field.FieldType.IsEnum ? Enum.Parse(field.FieldType, value)
+					: Convert.ChangeType(value, field.FieldType, CultureInfo.InvariantCulture));
+			};
+			component = obj.transform;
+			foreach (string w in lines[0].Split(' ', StringSplitOptions.RemoveEmptyEntries)) word(w);
 			foreach (string line in lines.Skip(1))
 			{
 				string child = line.Substring(0, line.IndexOf(':'));
-				string[] words = line.Substring(line.IndexOf(':') + 1).Split(' ', StringSplitOptions.RemoveEmptyEntries);
 				var childObj = new GameObject(child);
 				childObj.transform.parent = obj.transform;
-				Component component = childObj.AddComponent(FindType(words[0]));
-				foreach (string word in words.Skip(1))
-				{
-					FieldInfo field = component.GetType().GetField(word.Substring(0, word.IndexOf('=')));
-					string value = word.Substring(word.IndexOf('=') + 1);
-					field.SetValue(component, field.FieldType == typeof(GameObject) ? obj : field.FieldType.IsEnum ? Enum.Parse(field.FieldType, value)
-						: Convert.ChangeType(value, field.FieldType, CultureInfo.InvariantCulture));
-				}
+				component = childObj.transform;
+				foreach (string w in line.Substring(line.IndexOf(':') + 1).Split(' ', StringSplitOptions.RemoveEmptyEntries)) word(w);
 				foreach (Component owner in obj.components)
 				{
 					FieldInfo field = owner.GetType().GetField(child);
@@ -242,6 +250,13 @@ namespace UnityEngine
 		public static void Label(Rect position, string text)
 		{
 			labels.Add(text);
+		}
+
+		// Drawn as a label; the stand-in has no pointer, so it is never clicked.
+		public static bool Button(Rect position, string text)
+		{
+			labels.Add("[" + text + "]");
+			return false;
 		}
 
 		public static float HorizontalSlider(Rect position, float value, float leftValue, float rightValue)

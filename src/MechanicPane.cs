@@ -1,0 +1,10 @@
+public class MechanicPane : Pane
+{
+	public enum Mode
+	{
+		Upgrade,
+		Fuel
+	}
+
+	public Mode mode;
+}
