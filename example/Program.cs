@@ -14,7 +14,7 @@ public static class Program
 		CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
 		PlayerPrefs.UseFile("playerprefs.txt");
 		Scenes.Register();
-		Application.LoadLevel("MenuSceneExample");
+		Application.LoadLevel("Loader");
 		Host.Frame();
 		Host.Frame();
 		Print("start");

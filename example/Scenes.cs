@@ -15,6 +15,7 @@ public static class Scenes
 
 	public static void Register()
 	{
+		Host.RegisterScene("Loader", () => Build(Loader));
 		Host.RegisterScene("MenuSceneExample", () => Build(Menu));
 		Host.RegisterScene("GameSceneExample", () => Build(Game));
 	}
@@ -128,6 +129,7 @@ public static class Scenes
 		mapTier.items = new[] { race };
 
 		control.mechanicPane = Add<MechanicPane>("Mechanic");
+		control.mechanicPane.videoButton = Button("Watch video", control.mechanicPane.gameObject, control.mechanicPane.gameObject, "WatchVideo").gameObject;
 		control.panes = new Pane[] { options, profile, map, control.mechanicPane };
 		control.creditsWindow = Add<CreditsWindow>("Credits window");
 		control.creditsWindow.label = Add<TextMeshPro>("Credits", control.creditsWindow.gameObject);
@@ -145,8 +147,15 @@ public static class Scenes
 		};
 	}
 
+	static void Loader()
+	{
+		Add<LoaderExample>("Loader");
+		Add<GFXLoader>("Spinner");
+	}
+
 	static void Game()
 	{
+		Add<RaceControl>("Race");
 		GameObject boat = Obj("Boat");
 		boat.transform.position = new Vector3(0, 0.22f, 0);
 		var body = boat.AddComponent<Rigidbody>();

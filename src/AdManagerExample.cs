@@ -244,6 +244,7 @@ public class AdManagerExample : AdManagerBase<AdManagerExample>
 		if (AdsEnabled && !entryRequested)
 		{
 			entryRequested = true;
+			RequestEntryInterstitial();
 		}
 	}
 

@@ -19,8 +19,8 @@ public class LoaderExample : LoaderBase<LoaderExample>
 	
 		DontDestroyOnLoad(gameObject);
 		// Must run before SetEntryParameters so the ad manager is ready when the entry flow
-		// starts.
-		AdManagerExample.Instance.Init();
+		// starts. InitInternal makes the instance that Init and ConfigureAdSystem use.
+		AdManagerExample.InitInternal();
 
 		base.SetEntryParameters(Autodestroy, adLoadTimeout, "MenuSceneExample", autoShowEntryInterstitial);
 	}

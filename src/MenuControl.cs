@@ -7,6 +7,10 @@ using UnityEngine;
 public class MenuControl : MonoBehaviour
 {
 	public static MenuControl instance;
+	/// <summary>
+	/// Set by the race when the player leaves it for the menu.
+	/// </summary>
+	public static bool backFromRace;
 	public Pane[] panes;
 	public MechanicPane mechanicPane;
 	public CreditsWindow creditsWindow;
@@ -28,6 +32,11 @@ public class MenuControl : MonoBehaviour
 		agentWindow.Init();
 		creditsWindow.Hide();
 		fundsDisplay.RefreshImmediate();
+		if (backFromRace)
+		{
+			backFromRace = false;
+			AdManagerExample.CameBackFromGame();
+		}
 	}
 
 	public void ShowMechanic(MechanicPane.Mode mode)

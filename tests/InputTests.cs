@@ -58,7 +58,6 @@ public class InputTests : World
 	[Fact]
 	public void BackAndEscapeInOnePressFireOnce()
 	{
-		EscapeButtonListener.created = false;
 		EscapeButtonListener.Create();
 		int fired = 0;
 		EventExtensions.EventDelegate count = () => fired++;
@@ -72,7 +71,6 @@ public class InputTests : World
 	[Fact]
 	public void BackButtonGoesToTheLastRegisteredBackableOnly()
 	{
-		EscapeButtonListener.created = false;
 		Backable first = new Backable(), second = new Backable();
 		EscapeButtonHandler.Register(first);
 		EscapeButtonHandler.Register(second);

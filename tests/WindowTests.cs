@@ -14,7 +14,6 @@ public class WindowTests : World
 	[Fact]
 	public void CreditsShowTheJoinedCreditsScrollToTheirHeightAndCloseOnBack()
 	{
-		EscapeButtonListener.created = false;
 		var credits = Make<CreditsWindow>("Credits");
 		credits.label = Make<TextMeshPro>("Label");
 		credits.roller = Make<VerticalRoller>("Roller");
@@ -32,7 +31,6 @@ public class WindowTests : World
 	[Fact]
 	public void AgentButtonHidesThenActsAndBackOnlyHides()
 	{
-		EscapeButtonListener.created = false;
 		var agent = Make<AgentWindow>("Agent");
 		agent.bodyDisplay = Make<TMPStringLabel>("Body");
 		agent.buttonLabelDisplay = Make<StringLabel>("Button label");

@@ -11,6 +11,7 @@ public abstract class World
 	protected World()
 	{
 		Host.Reset();
+		EscapeButtonListener.created = false;
 	}
 
 	protected static T Make<T>(string name = "Object") where T : Component
