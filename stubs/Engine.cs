@@ -96,11 +96,6 @@ namespace UnityEngine
 			foreach (MonoBehaviour behaviour in components.OfType<MonoBehaviour>().ToList())
 				Host.Call(behaviour, methodName, value);
 		}
-
-		public void SendMessageUpwards(string methodName, object value = null)
-		{
-			for (Transform t = transform; t; t = t.parent) t.gameObject.SendMessage(methodName, value);
-		}
 	}
 
 	public class Component : Object
@@ -120,11 +115,6 @@ namespace UnityEngine
 		public void SendMessage(string methodName, object value = null)
 		{
 			gameObject.SendMessage(methodName, value);
-		}
-
-		public void SendMessageUpwards(string methodName, object value = null)
-		{
-			gameObject.SendMessageUpwards(methodName, value);
 		}
 	}
 
@@ -146,16 +136,6 @@ namespace UnityEngine
 				if (value) value.children.Add(this);
 				Host.Sync(gameObject);
 			}
-		}
-
-		public int childCount
-		{
-			get { return children.Count; }
-		}
-
-		public Transform GetChild(int index)
-		{
-			return children[index];
 		}
 
 		public Vector3 position

@@ -14,7 +14,6 @@ namespace UnityEngine
 		public static float Asin(float f) { return (float)Math.Asin(f); }
 		public static float Floor(float f) { return (float)Math.Floor(f); }
 		public static float Round(float f) { return (float)Math.Round(f); }
-		public static float Abs(float f) { return Math.Abs(f); }
 		public static float Min(float a, float b) { return Math.Min(a, b); }
 		public static float Clamp(float value, float min, float max) { return Math.Max(min, Math.Min(max, value)); }
 		public static float Clamp01(float value) { return Clamp(value, 0, 1); }
