@@ -167,9 +167,14 @@ namespace UnityEngine
 			return obj;
 		}
 
+		static readonly Dictionary<string, Type> types = new Dictionary<string, Type>();
+
 		static Type FindType(string name)
 		{
-			return AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => a.GetTypes()).First(t => t.FullName == name);
+			Type type;
+			if (!types.TryGetValue(name, out type))
+				types[name] = type = AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => a.GetTypes()).First(t => t.FullName == name);
+			return type;
 		}
 	}
 
