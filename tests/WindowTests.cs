@@ -115,5 +115,14 @@ public class WindowTests : World
 		progress.StopAnimation();
 		Assert.Equal(0.5f, progress.bar.localScale.x, 2);
 		Assert.False(progress.enabled);
+
+		var early = new GameObject("Early");
+		early.SetActive(false);
+		var animated = early.AddComponent<AnimatedProgressBar>();
+		animated.bar = new GameObject("Early bar").transform;
+		animated.SetAnimated(0.5f);
+		early.SetActive(true);
+		Host.Run(1.1f);
+		Assert.Equal(0.5f, animated.bar.localScale.x, 2);
 	}
 }

@@ -63,7 +63,8 @@ namespace Menu.PlayerInfo
 	        //set the start of our animation
 	        prevVal = val;
 	
-	        //enable update to animate
+	        //enable update to animate, also when Awake has not run yet
+	        isBeingAnimated = true;
 	        enabled = true;
 		}
 		
