@@ -1,17 +1,16 @@
-using System;
 using UnityEngine;
 
 public class MemoryTester : MonoBehaviour
 {
 	private void Awake()
 	{
-		UnityEngine.Object.DontDestroyOnLoad(base.gameObject);
+		DontDestroyOnLoad(gameObject);
 	}
 
 	private void Start()
 	{
 		// Calls TestMemory every 0.5 s; the string must match the method name.
-		base.InvokeRepeating("TestMemory", 0.5f, 0.5f);
+		InvokeRepeating("TestMemory", 0.5f, 0.5f);
 	}
 
 	private void Update()
