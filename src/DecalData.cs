@@ -4,7 +4,7 @@ using UnityEngine;
 [Serializable]
 public class DecalData
 {
-	public string id = "1";
+	public string id = NoneId;
 
 	public string name = "None";
 
@@ -13,10 +13,6 @@ public class DecalData
 	public string iconName;
 
 	public const string NoneId = "1";
-
-	public DecalData()
-	{
-	}
 
 	/// <summary>
 	/// Returns null when textureName is null or empty, or when the asset under Resources/Decals is
@@ -28,8 +24,7 @@ public class DecalData
 
 		if (!string.IsNullOrEmpty(this.textureName))
 		{
-			object obj = Resources.Load("Decals/" + this.textureName);
-			result = (obj as Texture2D);
+			result = Resources.Load("Decals/" + this.textureName) as Texture2D;
 		}
 
 		return result;
@@ -37,12 +32,6 @@ public class DecalData
 
 	public override string ToString()
 	{
-		return string.Format("[DecalData: id={0}, name={1}, textureName={2}, iconName={3}]", new object[]
-		{
-			this.id,
-			this.name,
-			this.textureName,
-			this.iconName
-		});
+		return string.Format("[DecalData: id={0}, name={1}, textureName={2}, iconName={3}]", this.id, this.name, this.textureName, this.iconName);
 	}
 }
