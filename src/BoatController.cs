@@ -7,7 +7,7 @@ public class BoatController : VesselController
 			acceleration = model.GetAccelerationFactor (model.GearNum);
 		// Radians to degrees, times 100; acceleration 1 over mass 390 gives about 14.7, clamped to
 		// 10.
-		float angle = 57.29578f * Mathf.Asin (acceleration / rigidbody.mass) * 100 ;
+		float angle = Mathf.Rad2Deg * Mathf.Asin (acceleration / rigidbody.mass) * 100 ;
 
 		if (angle > 10f) {
 			angle = 10f;
