@@ -56,14 +56,14 @@ public class Ads : AdManagerBase<Ads> {
 
         // The first ad waits adStartCounter games, later ones adRotationCounter; zero disables
         // counting.
-        int num = adStartCounter;
+        int adInterval = adStartCounter;
         if (adsStarted)
-            num = adRotationCounter;
+            adInterval = adRotationCounter;
 
-        if (num != 0 && shownAdsCounter < adsPerSession)
+        if (adInterval != 0 && shownAdsCounter < adsPerSession)
         {
             gameCount++;
-            if (gameCount >= num)
+            if (gameCount >= adInterval)
             {
 
                 show = true;

@@ -35,8 +35,8 @@ public abstract class VesselController : MonoBehaviour {
 			float d = transform.position.y + 0.42f;
 			// Lift falls from 5000 at y -0.42 to 1000 at y 0.86, clamped beyond; y 0.22 gives
 			// 3000.
-			float num = Mathf.Lerp (5000, 1000f, d/1.28f);
-			rigidbody.AddForce (new Vector3 (0f, num, 0f));
+			float lift = Mathf.Lerp (5000, 1000f, d/1.28f);
+			rigidbody.AddForce (new Vector3 (0f, lift, 0f));
 		}
 	}
 
