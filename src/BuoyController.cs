@@ -63,17 +63,17 @@ public class BuoyController : MonoBehaviour
 	{
 		// Maps [0, 1) to about [-3.14, 3.27); 0.5 becomes 0.065.
 		val = Vector4.Scale (val, scale1) - piVec;
-		Vector4 val2 = Vector4.Scale (val, val);
-		Vector4 val3 = Vector4.Scale (val2, val2);
-		Vector4 val4 = Vector4.Scale (val3, val2);
-		Vector4 val5 = Vector4.Scale (val3, val2);
-		Vector4 val6 = Vector4.Scale (val2, val);
-		Vector4 val7 = Vector4.Scale (val6, val2);
-		Vector4 val8 = Vector4.Scale (val7, val2);
+		Vector4 pow2 = Vector4.Scale (val, val);
+		Vector4 pow4 = Vector4.Scale (pow2, pow2);
+		Vector4 pow6 = Vector4.Scale (pow4, pow2);
+		Vector4 pow8 = Vector4.Scale (pow4, pow2);
+		Vector4 pow3 = Vector4.Scale (pow2, val);
+		Vector4 pow5 = Vector4.Scale (pow3, pow2);
+		Vector4 pow7 = Vector4.Scale (pow5, pow2);
 		// Odd-power series with coefficients 1, -0.16, 0.008, -0.0002; the cosine below uses even
-		// powers.
-		s = val + val6 * sin7.y + val7 * sin7.z + val8 * sin7.w;
+		// powers; pow8 repeats pow6, which changes nothing since its coefficient cos8.w is 0.
+		s = val + pow3 * sin7.y + pow5 * sin7.z + pow7 * sin7.w;
 
-		c = Vector4.one + val2 * cos8.x + val3 * cos8.y + val4 * cos8.z + val5 * cos8.w;
+		c = Vector4.one + pow2 * cos8.x + pow4 * cos8.y + pow6 * cos8.z + pow8 * cos8.w;
 	}
 }
